@@ -8,14 +8,11 @@ namespace UHFReader7000Demo.Tests
 {
     public class DemoStringTests
     {
-        private static PropertyInfo[] StringProperties() =>
-            typeof(DemoString).GetProperties(BindingFlags.Static | BindingFlags.NonPublic)
-                .Where(p => p.PropertyType == typeof(string)).ToArray();
-
         [Fact]
         public void EveryPropertyReturnsTextAndResourceKeysAreThePropertyNames()
         {
-            var properties = StringProperties();
+            var properties = typeof(DemoString).GetProperties(BindingFlags.Static | BindingFlags.NonPublic)
+                .Where(p => p.PropertyType == typeof(string)).ToArray();
             Assert.Equal(322, properties.Length);
             foreach (var property in properties)
                 Assert.False(string.IsNullOrWhiteSpace((string)property.GetValue(null)), property.Name);
